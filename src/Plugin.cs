@@ -51,11 +51,8 @@ namespace AxeComboWhenChoppingTree
         void
         Awake()
         {
-            Assembly
-                assembly = Assembly.GetExecutingAssembly();
-
             // Finds the nested Patch class through its HarmonyPatch attribute.
-            _harmony.PatchAll(assembly);
+            _harmony.PatchAll(Assembly.GetExecutingAssembly());
         }
     }
 }
